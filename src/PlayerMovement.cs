@@ -43,8 +43,8 @@ public class PlayerMovement : MonoBehaviour
 
     void Update()
     {
-        // Keys only set velocity. With no key held, the last velocity is kept. The ±6.5 bounds sit
-        // just past the outer lanes at ±6.
+        // Keys only set velocity. With no key held, the last velocity is kept until the ±6.5 bounds,
+        // just past the outer lanes at ±6, stop the player.
         if(Input.GetKey("left") && (transform.position.x > -6.5))
         {
             rb.velocity = new Vector3(-5, 0, 0); 
@@ -53,6 +53,10 @@ public class PlayerMovement : MonoBehaviour
         {
             rb.velocity = new Vector3(5, 0, 0);
         }
+        else if(Math.Abs(transform.position.x) >= 6.5)
+        {
+            rb.velocity = new Vector3(0, 0, 0);
+        }
 
         // Spawning tops up the parent's children toward maxObstacles. Destroyed balls free their
         // slots from the next frame on.
@@ -60,7 +64,7 @@ public class PlayerMovement : MonoBehaviour
         {
             int obsleft = maxObstacles - obstacleParent.childCount;
 
-            for(int i = 1; i < obsleft; i++)
+            for(int i = 0; i < obsleft; i++)
             {
                // Next excludes its upper bound, so the index runs from 0 to 4.
                int ranPosition = rand.Next(0, xPositions.Length);

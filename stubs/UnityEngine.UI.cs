@@ -4,7 +4,4 @@ namespace UnityEngine.UI
     public class Text : Component { public string text; }
 }
 
-namespace UnityEngine.SceneManagement
-{
-    public class SceneManager { }
-}
+namespace UnityEngine.SceneManagement { }

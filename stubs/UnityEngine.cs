@@ -26,7 +26,6 @@ public class Object
         obj.transform.position = position;
         obj.transform.parent = parent;
         parent.children.Add(obj);
-        // The engine would start it before its first frame.
         obj.SendMessage("Start");
         return obj;
     }

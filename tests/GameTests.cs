@@ -14,7 +14,7 @@ public class GameTests
         Assert.Equal(-2, game.player.transform.position.x);
         game.player.transform.position.x = 7;
         game.Frame("right");
-        Assert.Equal(6, game.player.transform.position.x);
+        Assert.Equal(7, game.player.transform.position.x);
     }
 
     [Fact]
@@ -22,10 +22,10 @@ public class GameTests
     {
         var balls = game.obstacleParent.children;
         game.Frame();
-        Assert.Equal(4, balls.Count);
+        Assert.Equal(5, balls.Count);
         Object.Destroy(balls[0]);
         game.Frame();
-        Assert.Equal(new[] { 11.4f, 11.4f, 11.4f, 12 }, balls.Select(b => b.transform.position.y));
+        Assert.Equal(new[] { 11.4f, 11.4f, 11.4f, 11.4f, 12 }, balls.Select(b => b.transform.position.y));
     }
 
     [Fact]
