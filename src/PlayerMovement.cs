@@ -8,7 +8,7 @@ public class PlayerMovement : MonoBehaviour
 {
     private Rigidbody rb;
     public Obstacles allobs;
-    private int coins;
+    private int balls;
 
     [SerializeField]
     private Text text;
@@ -32,13 +32,13 @@ public class PlayerMovement : MonoBehaviour
     void Start()
     {
         rb = GetComponent<Rigidbody>();
-        coins = 0;
+        balls = 0;
 
         // A ScriptableObject's values can persist between plays in the editor, so the count is
         // reset here.
         allobs.obstacles = 0;
 
-        text.text = string.Format("Balls : {0}", coins);
+        text.text = string.Format("Balls : {0}", balls);
     }
 
     void Update()
@@ -78,11 +78,11 @@ public class PlayerMovement : MonoBehaviour
     {
         if (collide.gameObject.CompareTag("Obstacle"))
         {
-            coins++;
+            balls++;
             collect.Play();
             Destroy(collide.gameObject);
 
-            text.text = string.Format("Balls : {0}", coins);
+            text.text = string.Format("Balls : {0}", balls);
         }         
 
     }
