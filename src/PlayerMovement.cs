@@ -67,9 +67,9 @@ public class PlayerMovement : MonoBehaviour
             for(int i = 0; i < obsleft; i++)
             {
                // Next excludes its upper bound, so the index runs from 0 to 4.
-               int ranPosition = rand.Next(0, xPositions.Length);
+               int lane = rand.Next(0, xPositions.Length);
                // Balls are parented under obstacleParent so childCount tracks how many are live.
-               Instantiate(obstacle, new Vector3(xPositions[ranPosition], 12, 0), Quaternion.identity, obstacleParent);
+               Instantiate(obstacle, new Vector3(xPositions[lane], 12, 0), Quaternion.identity, obstacleParent);
             }
         }
     }
